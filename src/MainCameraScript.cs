@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MainCameraScript : MonoBehaviour
+{
+	public static System.Action showLevelUpEffect, hideLevelUpEffect;
+}
